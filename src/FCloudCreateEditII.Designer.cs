@@ -32,6 +32,7 @@ namespace PublicTool.Forms
             this.pl_content.Controls.Add(this.cbb_folders);
             this.pl_content.Controls.Add(this.pl_newname);
             this.pl_content.Controls.Add(this.btnSetup);
+            this.pl_content.Controls.Add(this.btnClose);
             resources.ApplyResources(this.pl_content, "pl_content");
             this.pl_content.Name = "pl_content";
             // 

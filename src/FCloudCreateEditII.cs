@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PublicTool.HeplerClass.Post;
+using static PublicTool.HeplerClass.Post;
 using MultiLingual;
 using System.Text.RegularExpressions;
 
@@ -83,9 +83,8 @@ namespace PublicTool.Forms
                 var mat = r.Match(foldername);
                 if (!mat.Success)
                     break;
-                // Replace removes every occurrence of the digits, not only the suffix, so "a1b1"
-                // with a clash becomes "ab2".
-                foldername = foldername.Replace(mat.Groups[0].Value, "");
+                // Only the trailing digits are cut, so "a1b1" with a clash becomes "a1b2".
+                foldername = foldername.Substring(0, mat.Index);
                 int no = 0;
                 int.TryParse(mat.Groups[0].Value, out no);
                 // The suffix is counted up and tested again until no folder has the name: "Doc1"

@@ -1,8 +1,6 @@
-using CustomControls.BasicControls;
-using CustomControls.Tool;
-using MultiLanguage;
-using PublicTool.HeplerClass.Post;
-using PublicTool.HeplerClass.Post.SourceCodeRoot;
+using MultiLingual;
+using static PublicTool.HeplerClass.Post;
+using PublicTool.HeplerClass;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -496,7 +494,7 @@ namespace PublicTool.Forms
                     if (patternconut == null || (patternconut != null && (patternconut.Width <= 0 || patternconut.Height <= 0)))
                     {
                         //远程下载保存本地然后
-                        bool down = HttpDownload(url, path1);
+                        bool down = HttpDown.HttpDownload(url, path1);
                         if (!down)
                         {
                             // A failed download leaves no partial file, so the next open retries
@@ -556,40 +554,6 @@ namespace PublicTool.Forms
             string baseDir = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(filePath);
             return fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>
-        /// 从URL下载文件并保存到指定路径
-        /// </summary>
-        /// <param name="url"></param>
-        /// <param name="path"></param>
-        private static bool HttpDownload(string url, string path)
-        {
-            // FileMode.Create truncates any existing file before the request starts, so a failure
-            // leaves an empty or partial file for the caller to delete.
-            FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-            try
-            {
-                HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-                System.IO.Stream responseStream = response.GetResponseStream();
-                byte[] b = new byte[1024];
-                int r = responseStream.Read(b, 0, b.Length);
-                while (r > 0)
-                {
-                    fs.Write(b, 0, r);
-                    r = responseStream.Read(b, 0, b.Length);
-                }
-                responseStream?.Close();
-            }
-            catch
-            {
-                fs?.Close(); //关闭文件流
-                // Any network or write error returns false.
-                return false;
-            }
-            fs?.Close(); //关闭文件流
-            return true;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using CustomControls.Model;
 using System.Collections.Generic;
 
 namespace PublicTool.Forms
