@@ -287,7 +287,7 @@ namespace PublicTool.Forms
                                 {
                                     Name = item1.name,
                                     Tag = item1.id.ToString(),
-                                    Currentlang = "zh",
+                                    Currentlang = Currentlang,
                                     InterfaceAddress = Post.CommonIconItem
                                 };
                                 newItem.ChildItem.Add(newItem1);
@@ -328,7 +328,8 @@ namespace PublicTool.Forms
                 ClearFlowLayoutPanel(flp_content);
                 SetTitle(lbl_Title, treeNode.Text);
                 if (treeNode.Tag == null) return;
-                OptionNavigationItem items = (OptionNavigationItem)treeNode.Tag;
+                // A top-level node carries the category id string, not an item, and loads nothing.
+                OptionNavigationItem items = treeNode.Tag as OptionNavigationItem;
                 if (items == null) return;
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
                 if (this == null) return;
@@ -372,7 +373,11 @@ namespace PublicTool.Forms
                         // A non-200 reply or an empty list shows the no-data image.
                         flp_content.BackgroundImage = Properties.Resources.Temporarilynodata;
                     }
-                    catch (Exception) { }
+                    catch (Exception)
+                    {
+                        // So does a failed request or an unreadable reply.
+                        flp_content.BackgroundImage = Properties.Resources.Temporarilynodata;
+                    }
                 }));
             }
             catch { }
@@ -422,6 +427,9 @@ namespace PublicTool.Forms
                 // Tag is still unset here, and the thumbnail is filled in synchronously on the UI
                 // thread.
                 DownloadThumbnails(logo.url, logo.name, parentGuid, btn);
+                // Tag is set only once a thumbnail was drawn; a box without one is left out.
+                if (btn.Tag == null)
+                    continue;
                 btn.MouseDown += new MouseEventHandler(Button_MouseDown);
                 btn.MouseUp += new MouseEventHandler(Button_MouseUp);
                 btn.MouseEnter += new EventHandler(Button_MouseEnter);
@@ -503,6 +511,8 @@ namespace PublicTool.Forms
                         }
                         patternconut = ReadImageFile(path1);
                     }
+                    if (patternconut == null)
+                        return;
 
                     #region 图片绘制
                     //内容宽度
@@ -514,7 +524,8 @@ namespace PublicTool.Forms
                     using (Graphics graphics = Graphics.FromImage(result))
                     {
                         //填充整个画面，设定底色
-                        graphics.FillRectangle(new SolidBrush(Color.FromArgb(234, 234, 234)), 0, 0, result.Width, result.Height);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(234, 234, 234)))
+                            graphics.FillRectangle(brush, 0, 0, result.Width, result.Height);
                         //获取长宽中最长的一个边
                         int lengths = patternconut.Width >= patternconut.Height ? patternconut.Width : patternconut.Height;
                         //进行缩放处理，比值
@@ -564,21 +575,23 @@ namespace PublicTool.Forms
         private static Bitmap ReadImageFile(string path)
         {
             if (!File.Exists(path)) return null;
-            FileStream fs = File.OpenRead(path); //OpenRead
-            int filelength = 0;
-            filelength = (int)fs.Length; //获得文件长度 
-            Byte[] image = new Byte[filelength]; //创建Byte数组;
-            fs.Read(image, 0, filelength); //按字节流读取
-            // Rewinds so FromStream decodes from the start of the file.
-            fs.Position = 0;
+            using (FileStream fs = File.OpenRead(path)) //OpenRead
+            {
+                int filelength = 0;
+                filelength = (int)fs.Length; //获得文件长度 
+                Byte[] image = new Byte[filelength]; //创建Byte数组;
+                fs.Read(image, 0, filelength); //按字节流读取
+                // Rewinds so FromStream decodes from the start of the file.
+                fs.Position = 0;
 
-            System.Drawing.Image result = System.Drawing.Image.FromStream(fs); //byte刘转换 图片
-            // The copy no longer depends on the stream, so the file can be closed here and later
-            // deleted or overwritten.
-            Bitmap result1 = new Bitmap(result);
-            result?.Dispose();
-            fs?.Close();
-            return result1;
+                System.Drawing.Image result = System.Drawing.Image.FromStream(fs); //byte刘转换 图片
+                // The copy no longer depends on the stream, so the file can be closed here and
+                // later deleted or overwritten; a file that is no image is closed as well.
+                Bitmap result1 = new Bitmap(result);
+                result?.Dispose();
+                fs?.Close();
+                return result1;
+            }
         }
 
         #endregion

@@ -12,7 +12,7 @@ namespace PublicTool.Forms
 
         }
         /// <summary>
-        /// Child items from GetLogoC also set "zh" explicitly.
+        /// Child items from GetLogoC take the language the categories were asked in.
         /// </summary>
         public string Currentlang { get; set; } = "zh";
         /// <summary>
@@ -43,8 +43,9 @@ namespace PublicTool.Forms
                     return null;
                 if (!string.IsNullOrEmpty(BackImagePath) && !System.IO.File.Exists(BackImagePath)) return null;
                 // Returns null when the path is empty or the file is missing. Each read decodes
-                // the file again.
-                return (System.Drawing.Image)(System.Drawing.Image.FromFile(BackImagePath).Clone());
+                // the file again into a copy and releases the file, so it stays unlocked.
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(BackImagePath))
+                    return new System.Drawing.Bitmap(image);
             }
 
         }

@@ -61,9 +61,12 @@ namespace PublicTool.Forms
                     }
                     para.Add(field.Name, field.GetValue(getFolder).ToString());
                 }
-                WebClient wc = new WebClient();
-                wc.Headers.Add("language", getFolder.language);
-                byte[] responseArray = wc.UploadValues(url, "POST", para);
+                byte[] responseArray;
+                using (WebClient wc = new WebClient())
+                {
+                    wc.Headers.Add("language", getFolder.language);
+                    responseArray = wc.UploadValues(url, "POST", para);
+                }
                 string result = Encoding.UTF8.GetString(responseArray);
                 Post.Root root = JsonConvert.DeserializeObject<Post.Root>(result);
                 // FSort numbers the folders from 1, in server order.
@@ -82,8 +85,10 @@ namespace PublicTool.Forms
             }
             catch
             {
-                // Any failure, such as a network or JSON error, leaves an empty folder list.
+                // Any failure, such as a network or JSON error or a folder without a name, leaves
+                // an empty folder list and an empty combo, so a combo index never outruns folders.
                 folders = new List<PublicTool.HeplerClass.Post.FolderClass>();
+                this.cmbFolder.Items.Clear();
             }
         }
 

@@ -23,8 +23,8 @@ namespace PublicTool.Forms
         private const int WM_LBUTTONDOWN = 0x201; //定义鼠标左键消息常量  
         private const int RightClick = 0x204; //定义鼠标右键消息常量 
         /// <summary>
-        /// Application-wide filter: any left or right click outside the pop-up and both drop-down
-        /// menus closes it, so the pop-up behaves as a click-away panel.
+        /// Application-wide filter: any left or right click outside the pop-up and its open
+        /// drop-down menus closes it, so the pop-up behaves as a click-away panel.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
@@ -34,10 +34,11 @@ namespace PublicTool.Forms
                 if (!this.IsDisposed)
                 {
                     // The context menus are separate windows, so a click on an open menu falls
-                    // outside this form's ClientRectangle and has to be checked on its own.
+                    // outside this form's ClientRectangle and has to be checked on its own; a
+                    // hidden menu keeps its bounds and counts as outside.
                     if (!ClientRectangle.Contains(PointToClient(mousePoint))
-                        && !LanguageList.ClientRectangle.Contains(LanguageList.PointToClient(mousePoint))
-                        && !SettingList.ClientRectangle.Contains(SettingList.PointToClient(mousePoint)))
+                        && !(LanguageList.Visible && LanguageList.ClientRectangle.Contains(LanguageList.PointToClient(mousePoint)))
+                        && !(SettingList.Visible && SettingList.ClientRectangle.Contains(SettingList.PointToClient(mousePoint))))
                     {
                         this.Close();
                     }

@@ -58,8 +58,13 @@ namespace PublicTool.Tests
             Assert.AreEqual(new[] { "circle.png", "square.png" }, Icons.Controls.Cast<PictureBox>().Select(p => Path.GetFileName((string)p.Tag)));
             Assert.IsTrue(Icons.Controls.Cast<PictureBox>().All(p => p.Image != null && File.Exists(Path.Combine(CacheFolder(101), Path.GetFileName((string)p.Tag)))));
 
+            TextWriter output = Console.Out;
+            StringWriter log = new StringWriter();
+            Console.SetOut(log);
             Choose(0, 1);
             Ui.PumpUntil(() => Icons.Controls.Count == 1);
+            Console.SetOut(output);
+            StringAssert.Contains("POST /icon/item/list en-US", log.ToString());
             PictureBox icon = (PictureBox)Icons.Controls[0];
             Assert.AreEqual(Path.Combine(CacheFolder(102), "left.png"), icon.Tag);
             Ui.Raise(icon, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -78,15 +83,15 @@ namespace PublicTool.Tests
         }
 
         [Test]
-        public void AnIconNamedOutOfTheCacheFolderIsNotWritten()
+        public void AnIconNamedOutOfTheCacheFolderIsNotWrittenNorShown()
         {
             Ui.PumpUntil(() => Icons.Controls.Count == 2);
             string outside = Path.GetFullPath(Path.Combine(CacheFolder(202), "../../escaped.png"));
             File.Delete(outside);
             Choose(1, 1);
-            Ui.PumpUntil(() => Icons.Controls.Count == 1);
+            Ui.PumpUntil(() => Icons.BackgroundImage != null);
             Assert.IsFalse(File.Exists(outside));
-            Assert.IsNull(Icons.Controls[0].Tag);
+            Assert.AreEqual(0, Icons.Controls.Count);
         }
 
         [Test]

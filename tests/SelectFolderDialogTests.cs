@@ -34,12 +34,25 @@ namespace PublicTool.Tests
         }
 
         [Test]
-        public void ARefusedSignatureOrADownServerLeavesTheListEmpty()
+        public void ARefusedSignatureABadReplyOrADownServerLeavesTheListEmpty()
         {
             CloudServer.CloudServer server = Ui.Serve("another-key");
             try
             {
                 using (SelectFolderDialog dialog = new SelectFolderDialog("en-US", "7"))
+                {
+                    Assert.AreEqual(0, Ui.Get<ComboBox>(dialog, "cmbFolder").Items.Count);
+                    Assert.IsNull(dialog.FGuid);
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+            server = Ui.Serve("tests-key");
+            try
+            {
+                using (SelectFolderDialog dialog = new SelectFolderDialog("en-US", "8"))
                 {
                     Assert.AreEqual(0, Ui.Get<ComboBox>(dialog, "cmbFolder").Items.Count);
                     Assert.IsNull(dialog.FGuid);

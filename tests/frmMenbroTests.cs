@@ -114,6 +114,16 @@ namespace PublicTool.Tests
             Cursor.Position = new Point(menu.Right + 40, menu.Bottom + 40);
             menu.PreFilterMessage(ref press);
             Assert.IsTrue(menu.IsDisposed);
+
+            menu = Open("", "", false, DateTime.Now);
+            Ui.Get<Button>(menu, "BtnSelectLanguage").PerformClick();
+            ContextMenuStrip languages = Ui.Get<ContextMenuStrip>(menu, "LanguageList");
+            Cursor.Position = languages.PointToScreen(new Point(languages.Width - 5, languages.Height - 5));
+            menu.PreFilterMessage(ref press);
+            Assert.IsFalse(menu.IsDisposed);
+            languages.Close();
+            menu.PreFilterMessage(ref press);
+            Assert.IsTrue(menu.IsDisposed);
         }
     }
 }
