@@ -121,13 +121,7 @@ namespace PublicTool.HeplerClass
             {
                 public int id { get; set; }
                 public string name { get; set; }
-                public List<SonItem> son { get; set; }
-            }
-
-            public class SonItem
-            {
-                public int id { get; set; }
-                public string name { get; set; }
+                public List<DataItem1> son { get; set; }
             }
         }
     }
