@@ -256,7 +256,6 @@ namespace PublicTool.Forms
                 NameValueCollection data = new NameValueCollection();
                 postStruct.time_stamp = Post.GettimeStamp(DateTime.Now);
                 postStruct.appid = Post.appID;
-                IDictionary<string, string> dics = new SortedDictionary<string, string>();
                 // Signature is derived from app id, timestamp and key; every public field of
                 // postStruct is then sent as a form field.
                 postStruct.signature = Post.SHA(Post.GetStringMd5(postStruct.appid, postStruct.time_stamp, Post.appKey));
@@ -332,7 +331,6 @@ namespace PublicTool.Forms
                 OptionNavigationItem items = treeNode.Tag as OptionNavigationItem;
                 if (items == null) return;
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
-                if (this == null) return;
                 // The request runs synchronously on the UI thread; only building the thumbnails is
                 // moved off it.
                 this.Invoke((MethodInvoker)(() =>
@@ -348,7 +346,6 @@ namespace PublicTool.Forms
                         };
                         postStruct.time_stamp = Post.GettimeStamp(DateTime.Now);
                         postStruct.appid = Post.appID;
-                        IDictionary<string, string> dics = new SortedDictionary<string, string>();
                         postStruct.signature = Post.SHA(Post.GetStringMd5(postStruct.appid, postStruct.time_stamp, Post.appKey));
                         foreach (var item in postStruct.GetType().GetFields())
                         {
@@ -458,7 +455,6 @@ namespace PublicTool.Forms
                 CustomControls.CloudControls.Helper.LoadingHelper.CloseForm();
                 if (controls == null) return;
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
-                if (this == null) return;
                 this.Invoke((MethodInvoker)(() =>
                 {
                     if (curSelectNode != null)
@@ -546,7 +542,6 @@ namespace PublicTool.Forms
                 };
                 // The whole action, including the download, runs on the UI thread through Invoke.
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
-                if (this == null) return;
                 this.Invoke(act, "");
             }
             catch { }
@@ -577,19 +572,11 @@ namespace PublicTool.Forms
             if (!File.Exists(path)) return null;
             using (FileStream fs = File.OpenRead(path)) //OpenRead
             {
-                int filelength = 0;
-                filelength = (int)fs.Length; //获得文件长度 
-                Byte[] image = new Byte[filelength]; //创建Byte数组;
-                fs.Read(image, 0, filelength); //按字节流读取
-                // Rewinds so FromStream decodes from the start of the file.
-                fs.Position = 0;
-
                 System.Drawing.Image result = System.Drawing.Image.FromStream(fs); //byte刘转换 图片
                 // The copy no longer depends on the stream, so the file can be closed here and
                 // later deleted or overwritten; a file that is no image is closed as well.
                 Bitmap result1 = new Bitmap(result);
                 result?.Dispose();
-                fs?.Close();
                 return result1;
             }
         }
@@ -607,9 +594,6 @@ namespace PublicTool.Forms
         {
 
             if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated))
-                return;
-            // 确保窗体句柄已创建并且窗体当前没有关闭 - 也没有关闭
-            if (this == null)
                 return;
             this.Invoke((MethodInvoker)(() =>
             {
@@ -629,8 +613,6 @@ namespace PublicTool.Forms
         private void ClearFlowLayoutPanel(FlowLayoutPanel flp)
         {
             if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated))
-                return;
-            if (this == null)
                 return;
             this.Invoke((MethodInvoker)(() => { flp.Controls.Clear(); }));
 

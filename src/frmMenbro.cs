@@ -103,17 +103,16 @@ namespace PublicTool.Forms
                 // The avatar is always downloaded again to this fixed path, replacing any earlier
                 // copy.
                 string filepath = AppDomain.CurrentDomain.BaseDirectory + @"PrinterSetting\Thumbnails\Cloud\DefaultAvatar.png";
-                bool exists = File.Exists(filepath);
-                if (exists == true)
+                if (File.Exists(filepath))
                 {
                     File.Delete(filepath);
                 }
                 bool result = HttpDown.HttpDownload(Head_pic, filepath);
-                if (result == false)
+                if (!result)
                 {
                     File.Delete(filepath);
                 }
-                if (result == true)
+                if (result)
                 {
                     // Image.FromFile keeps the file locked, so the picture is copied into a new
                     // Bitmap and the source is disposed. Otherwise the next Delete on this path
