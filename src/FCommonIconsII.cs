@@ -133,7 +133,7 @@ namespace PublicTool.Forms
             {
                 // Ignored while thumbnails are loading. This only raises CloseEvent with an empty
                 // string and does not close the form.
-                if ((e.Button == System.Windows.Forms.MouseButtons.Left || e.Button == System.Windows.Forms.MouseButtons.Right) && !IsLoading && e.Clicks > 0)
+                if ((e.Button == MouseButtons.Left || e.Button == MouseButtons.Right) && !IsLoading && e.Clicks > 0)
                 {
 
                     if (!IsDisposed)
@@ -265,7 +265,7 @@ namespace PublicTool.Forms
                 }
                 byte[] response = client.UploadValues(Post.CommonIcons, "POST", data);
                 string requestResult = Encoding.UTF8.GetString(response);
-                var rootObject = Newtonsoft.Json.JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.NewRootIcon.Root>(requestResult);
+                var rootObject = Newtonsoft.Json.JsonConvert.DeserializeObject<Post.NewRootIcon.Root>(requestResult);
                 if (rootObject != null && rootObject.code == 200)
                 {
                     // An empty category list leaves items empty, so Init adds nothing.
@@ -446,7 +446,7 @@ namespace PublicTool.Forms
             try
             {
                 FlowLayoutPanel flp = (FlowLayoutPanel)ar.AsyncState;
-                System.Runtime.Remoting.Messaging.AsyncResult result = (AsyncResult)ar;
+                AsyncResult result = (AsyncResult)ar;
                 CustonCtldlg customDlg = (CustonCtldlg)result.AsyncDelegate;
                 var controls = customDlg.EndInvoke(result);
                 // Loading state and the loading screen are reset before the null check, so they
@@ -482,7 +482,7 @@ namespace PublicTool.Forms
                 {
                     // For a fresh box pic.Tag is null and adds nothing, giving
                     // ...\CloudIcon\<category id>\.
-                    string path1 = "" + this.path + "PrinterSetting\\Thumbnails\\CloudIcon\\" + parentGuid + "\\" + pic.Tag + "";
+                    string path1 = this.path + "PrinterSetting\\Thumbnails\\CloudIcon\\" + parentGuid + "\\" + pic.Tag;
                     if (!Directory.Exists(path1))
                         Directory.CreateDirectory(path1);
                     string filePath = Path.Combine(path1, name + ".png");
@@ -525,7 +525,7 @@ namespace PublicTool.Forms
                         //获取长宽中最长的一个边
                         int lengths = patternconut.Width >= patternconut.Height ? patternconut.Width : patternconut.Height;
                         //进行缩放处理，比值
-                        float ratio = lengths >= result.Width ? (float)Math.Round((float)result.Width / (float)lengths, 2) : 1;
+                        float ratio = lengths >= result.Width ? (float)Math.Round((float)result.Width / lengths, 2) : 1;
                         int copytWidth = (int)(patternconut.Width * ratio);
                         int copytHeight = (int)(patternconut.Height * ratio);
                         //进行绘制
@@ -534,9 +534,9 @@ namespace PublicTool.Forms
                     }
                     #endregion
                     // This path is what Button_MouseDown hands to CloseEvent.
-                    pic.Tag = path1 ?? "";
+                    pic.Tag = path1;
 
-                    pic.Image = ((Bitmap)result.Clone());
+                    pic.Image = (Bitmap)result.Clone();
                     result?.Dispose();
                     patternconut?.Dispose();
                 };
@@ -572,7 +572,7 @@ namespace PublicTool.Forms
             if (!File.Exists(path)) return null;
             using (FileStream fs = File.OpenRead(path)) //OpenRead
             {
-                System.Drawing.Image result = System.Drawing.Image.FromStream(fs); //byte刘转换 图片
+                Image result = Image.FromStream(fs); //byte刘转换 图片
                 // The copy no longer depends on the stream, so the file can be closed here and
                 // later deleted or overwritten; a file that is no image is closed as well.
                 Bitmap result1 = new Bitmap(result);

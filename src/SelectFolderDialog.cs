@@ -15,9 +15,9 @@ namespace PublicTool.Forms
 {
     public partial class SelectFolderDialog : FormBase.FormBase
     {
-        List<PublicTool.HeplerClass.Post.FolderClass> folders = new List<PublicTool.HeplerClass.Post.FolderClass>();
+        List<Post.FolderClass> folders = new List<Post.FolderClass>();
         public string FGuid;
-        PublicTool.HeplerClass.Post.PostStruct postStruct;
+        Post.PostStruct postStruct;
 
         public SelectFolderDialog(string language, string userid)
         {
@@ -87,7 +87,7 @@ namespace PublicTool.Forms
             {
                 // Any failure, such as a network or JSON error or a folder without a name, leaves
                 // an empty folder list and an empty combo, so a combo index never outruns folders.
-                folders = new List<PublicTool.HeplerClass.Post.FolderClass>();
+                folders = new List<Post.FolderClass>();
                 this.cmbFolder.Items.Clear();
             }
         }
@@ -96,12 +96,12 @@ namespace PublicTool.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Only OK means a folder was confirmed. Cancel reports No.
-            this.DialogResult = System.Windows.Forms.DialogResult.No;
+            this.DialogResult = DialogResult.No;
         }
 
         private void btnConfirm_Click(object sender, EventArgs e)
         {
-            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void cmbFolder_SelectedIndexChanged(object sender, EventArgs e)

@@ -73,7 +73,7 @@ namespace PublicTool.Forms
                 flowLayoutPanel1.Size = new Size(198, 264);
                 plOpenMember.Visible = true;
                 BtnLogOut.Enabled = false;
-                plImage.BackgroundImage = PublicTool.Properties.Resources.HMark_Unlogin;
+                plImage.BackgroundImage = Properties.Resources.HMark_Unlogin;
             }
             else
             {
@@ -96,7 +96,7 @@ namespace PublicTool.Forms
         {
             if (string.IsNullOrEmpty(Head_pic))
             {
-                plImage.BackgroundImage = PublicTool.Properties.Resources.HMark_Login;
+                plImage.BackgroundImage = Properties.Resources.HMark_Login;
             }
             else
             {
@@ -144,7 +144,7 @@ namespace PublicTool.Forms
         {
             if (IsMember)
             {
-                plMember.BackgroundImage = PublicTool.Properties.Resources.HMark_IsVIP;
+                plMember.BackgroundImage = Properties.Resources.HMark_IsVIP;
                 int dtDays = DateInterval(MemberTime);
                 // 0 means less than a full day is left.
                 if (dtDays == 0)
