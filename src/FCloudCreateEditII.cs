@@ -36,7 +36,7 @@ namespace PublicTool.Forms
             ChangeLang();
         }
 
-        private void BindDataCoboBox<T>(ComboBox comboBox, List<T> list, string key, string value)
+        private void BindDataComboBox<T>(ComboBox comboBox, List<T> list, string key, string value)
         {
             BindingSource source = new BindingSource();
             source.DataSource = list;
@@ -58,7 +58,7 @@ namespace PublicTool.Forms
             {
                 // The list leaves out folders with FGuid of zero or below and the current folder,
                 // so a move cannot target itself.
-                BindDataCoboBox<FolderClass>(cbb_folders,
+                BindDataComboBox<FolderClass>(cbb_folders,
                     folders.Where(o => o.FGuid > 0 && o.FGuid != CurFolderGuid).ToList(), "FGuid", "FName");
                 // The current folder is never in the bound list, so selecting it here does not
                 // change the selection; the first entry is chosen only when it is absent.

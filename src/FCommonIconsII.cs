@@ -22,7 +22,7 @@ namespace PublicTool.Forms
         /// 0x0204 is the right-button-down message; watching it too means a right press outside
         /// also closes the picker.
         /// </summary>
-        private const int RightClick = 0x0204;
+        private const int WM_RBUTTONDOWN = 0x0204;
 
         /// <summary>
         /// 按钮未选中颜色
@@ -63,7 +63,7 @@ namespace PublicTool.Forms
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == WM_LBUTTONDOWN || m.Msg == RightClick)
+            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN)
             {
                 // Screen coordinates from the cursor are used because the message's own position
                 // is relative to whichever window received it.
@@ -328,8 +328,8 @@ namespace PublicTool.Forms
                 SetTitle(lbl_Title, treeNode.Text);
                 if (treeNode.Tag == null) return;
                 // A top-level node carries the category id string, not an item, and loads nothing.
-                OptionNavigationItem items = treeNode.Tag as OptionNavigationItem;
-                if (items == null) return;
+                OptionNavigationItem subCategory = treeNode.Tag as OptionNavigationItem;
+                if (subCategory == null) return;
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
                 // The request runs synchronously on the UI thread; only building the thumbnails is
                 // moved off it.
@@ -339,10 +339,10 @@ namespace PublicTool.Forms
                     {
                         WebClient client = new WebClient();
                         //定义头信息
-                        client.Headers.Add("language", items.Currentlang);
+                        client.Headers.Add("language", subCategory.Currentlang);
                         NameValueCollection data = new NameValueCollection()
                         {
-                            { "id",items.Tag},
+                            { "id",subCategory.Tag},
                         };
                         postStruct.time_stamp = Post.GettimeStamp(DateTime.Now);
                         postStruct.appid = Post.appID;
@@ -351,7 +351,7 @@ namespace PublicTool.Forms
                         {
                             data.Add(item.Name, item.GetValue(postStruct).ToString());
                         }
-                        byte[] response = client.UploadValues(items.InterfaceAddress, "POST", data);
+                        byte[] response = client.UploadValues(subCategory.InterfaceAddress, "POST", data);
                         string requestResult = Encoding.UTF8.GetString(response);
                         var rootObject = Newtonsoft.Json.JsonConvert.DeserializeObject<NewRoot.Root>(requestResult);
                         if (rootObject != null && rootObject.code == 200)
@@ -359,11 +359,11 @@ namespace PublicTool.Forms
                             if (rootObject.data != null && rootObject.data.Count > 0)
                             {
                                 flp_content.BackgroundImage = null;
-                                CustonCtldlg custonCtldlg = new CustonCtldlg(CustonCtl);
-                                // Argument order must match the indexes CustonCtl reads. The
+                                CustomCtldlg customCtldlg = new CustomCtldlg(CustomCtl);
+                                // Argument order must match the indexes CustomCtl reads. The
                                 // loading screen sits 60 px above the panel's top-left corner, and
                                 // the panel is handed to the callback as its state.
-                                custonCtldlg.BeginInvoke(new object[] { rootObject.data, pl_content_right_bottom.Size, pl_content_right_bottom.PointToScreen(new Point(0, -60)), items.Tag }, new AsyncCallback(ReturnCustonCtl), flp_content);
+                                customCtldlg.BeginInvoke(new object[] { rootObject.data, pl_content_right_bottom.Size, pl_content_right_bottom.PointToScreen(new Point(0, -60)), subCategory.Tag }, new AsyncCallback(ReturnCustomCtl), flp_content);
                                 return;
                             }
                         }
@@ -399,12 +399,12 @@ namespace PublicTool.Forms
         /// <summary>
         /// 动态创建图标控件的委托
         /// </summary>
-        private delegate Control[] CustonCtldlg(params object[] objs);
+        private delegate Control[] CustomCtldlg(params object[] objs);
         /// <summary>
         /// Runs on a pool thread through BeginInvoke. objs: [0] icon list, [1] loading-screen size,
         /// [2] its screen position, [3] category id.
         /// </summary>
-        private Control[] CustonCtl(params object[] objs)
+        private Control[] CustomCtl(params object[] objs)
         {
             if (objs.Length == 0) return null;
             IsLoading = true;
@@ -441,13 +441,13 @@ namespace PublicTool.Forms
         /// 异步执行完成处理返回
         /// </summary>
         /// <param name="ar"></param>
-        private void ReturnCustonCtl(IAsyncResult ar)
+        private void ReturnCustomCtl(IAsyncResult ar)
         {
             try
             {
                 FlowLayoutPanel flp = (FlowLayoutPanel)ar.AsyncState;
                 AsyncResult result = (AsyncResult)ar;
-                CustonCtldlg customDlg = (CustonCtldlg)result.AsyncDelegate;
+                CustomCtldlg customDlg = (CustomCtldlg)result.AsyncDelegate;
                 var controls = customDlg.EndInvoke(result);
                 // Loading state and the loading screen are reset before the null check, so they
                 // clear even when nothing was built.
@@ -492,10 +492,10 @@ namespace PublicTool.Forms
                         return;
                     path1 = filePath;
                     //读取本地文件
-                    Bitmap patternconut = ReadImageFile(path1);
+                    Bitmap iconImage = ReadImageFile(path1);
                     // A cached file with real dimensions is reused; the download happens only when
                     // it is missing.
-                    if (patternconut == null || (patternconut != null && (patternconut.Width <= 0 || patternconut.Height <= 0)))
+                    if (iconImage == null || (iconImage != null && (iconImage.Width <= 0 || iconImage.Height <= 0)))
                     {
                         //远程下载保存本地然后
                         bool down = HttpDown.HttpDownload(url, path1);
@@ -505,9 +505,9 @@ namespace PublicTool.Forms
                             // it.
                             File.Delete(path1);
                         }
-                        patternconut = ReadImageFile(path1);
+                        iconImage = ReadImageFile(path1);
                     }
-                    if (patternconut == null)
+                    if (iconImage == null)
                         return;
 
                     #region 图片绘制
@@ -523,14 +523,14 @@ namespace PublicTool.Forms
                         using (SolidBrush brush = new SolidBrush(Color.FromArgb(234, 234, 234)))
                             graphics.FillRectangle(brush, 0, 0, result.Width, result.Height);
                         //获取长宽中最长的一个边
-                        int lengths = patternconut.Width >= patternconut.Height ? patternconut.Width : patternconut.Height;
+                        int lengths = iconImage.Width >= iconImage.Height ? iconImage.Width : iconImage.Height;
                         //进行缩放处理，比值
                         float ratio = lengths >= result.Width ? (float)Math.Round((float)result.Width / lengths, 2) : 1;
-                        int copytWidth = (int)(patternconut.Width * ratio);
-                        int copytHeight = (int)(patternconut.Height * ratio);
+                        int copyWidth = (int)(iconImage.Width * ratio);
+                        int copyHeight = (int)(iconImage.Height * ratio);
                         //进行绘制
-                        graphics.DrawImage(patternconut, (result.Width - copytWidth) / 2, (result.Height - copytHeight) / 2, copytWidth, copytHeight);
-                        patternconut?.Dispose();
+                        graphics.DrawImage(iconImage, (result.Width - copyWidth) / 2, (result.Height - copyHeight) / 2, copyWidth, copyHeight);
+                        iconImage?.Dispose();
                     }
                     #endregion
                     // This path is what Button_MouseDown hands to CloseEvent.
@@ -538,7 +538,7 @@ namespace PublicTool.Forms
 
                     pic.Image = (Bitmap)result.Clone();
                     result?.Dispose();
-                    patternconut?.Dispose();
+                    iconImage?.Dispose();
                 };
                 // The whole action, including the download, runs on the UI thread through Invoke.
                 if (this.IsDisposed || (this.Parent != null && !this.Parent.IsHandleCreated)) return;
@@ -601,7 +601,7 @@ namespace PublicTool.Forms
                 flp.Controls.AddRange(controls);
                 foreach (Control t in flp.Controls)
                 {
-                    // Overrides the margin set in CustonCtl for every control in the panel.
+                    // Overrides the margin set in CustomCtl for every control in the panel.
                     t.Margin = new Padding(0, 0, 9, 9);
                 }
                 flp.ResumeLayout();

@@ -21,14 +21,14 @@ namespace PublicTool.Forms
 
         #region 事件过滤控制是否关闭Form
         private const int WM_LBUTTONDOWN = 0x201; //定义鼠标左键消息常量  
-        private const int RightClick = 0x204; //定义鼠标右键消息常量 
+        private const int WM_RBUTTONDOWN = 0x204; //定义鼠标右键消息常量 
         /// <summary>
         /// Application-wide filter: any left or right click outside the pop-up and its open
         /// drop-down menus closes it, so the pop-up behaves as a click-away panel.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == WM_LBUTTONDOWN || m.Msg == RightClick)//它是当你单击了窗体任意部分产生的message  
+            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN)//它是当你单击了窗体任意部分产生的message  
             {
                 Point mousePoint = Cursor.Position;//通过当前鼠标位置获取是否在窗体中，然后选择是否要隐藏窗口。  
                 if (!this.IsDisposed)
